@@ -1,0 +1,6 @@
+public class GalleryContent
+{
+    public string title;
+    public string details;
+    public string imageName;
+}
